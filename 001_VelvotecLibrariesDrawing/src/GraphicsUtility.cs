@@ -1,0 +1,264 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Text;
+using Windows.APIs.Gdi32;
+namespace Velvotec.Libraries.Drawing
+{
+	
+	public delegate void Paint(Graphics aGraphics, Rectangle aTargetBounds);
+	
+	/// <summary>
+	/// Static helpers that draw grids, frames and fills starting at the origin and sized by the
+	/// given Size.
+	/// </summary>
+	public static class GraphicsUtility
+	{
+		
+		public static SmoothingMode GetSmoothingMode(bool isEnabledAntiAlias)
+		{
+			if (isEnabledAntiAlias)
+			{
+				return SmoothingMode.AntiAlias;
+			}
+			return SmoothingMode.None;
+		}
+
+		
+		public static TextRenderingHint GetTextRenderingHint(bool isEnabledAntiAlias)
+		{
+			if (isEnabledAntiAlias)
+			{
+				return TextRenderingHint.AntiAlias;
+			}
+			return TextRenderingHint.SingleBitPerPixel;
+		}
+
+		
+		public static void DrawDesktopWindow(Graphics aDestinationGraphics, Size aDestinationSize, Rectangle aTargetBound, float aRatio)
+		{
+			// A zero handle makes Graphics.FromHwnd take the desktop as the source.
+			GraphicsUtility.DrawWindow(aDestinationGraphics, aDestinationSize, IntPtr.Zero, aTargetBound, aRatio);
+		}
+
+		
+		public static void DrawDottedGrid(Graphics aGraphics, Size aSize, Color aLineColor, int aLinePitch)
+		{
+			Pen pen = new Pen(aLineColor, 1f);
+			pen.DashStyle = DashStyle.Dot;
+			GraphicsUtility.DrawGrid(aGraphics, aSize, pen, aLinePitch);
+		}
+
+		
+		public static void DrawGrid(Graphics aGraphics, Size aSize, Color aLineColor, int aLinePitch)
+		{
+			GraphicsUtility.DrawGrid(aGraphics, aSize, new Pen(aLineColor, 1f), aLinePitch);
+		}
+
+		
+		public static void DrawGrid(Graphics aGraphics, Size aSize, Pen aLinePen, int aLinePitch)
+		{
+			if (ObjectExtender.IsNull(aGraphics))
+			{
+				throw new ArgumentNullException("aGraphics");
+			}
+			// Zero or negative spacing is rejected; otherwise the loops below would never end.
+			if (Int32Extender.IsLessThanOrEqualTo(aLinePitch, 0))
+			{
+				throw new ArgumentOutOfRangeException("aLinePitch", string.Format("{0}は0以下です。", new object[]
+				{
+					aLinePitch
+				}));
+			}
+			if (aSize.Width == 0 || aSize.Height == 0)
+			{
+				return;
+			}
+			// Smoothing stays at HighSpeed on the caller's Graphics after this returns.
+			aGraphics.SmoothingMode = SmoothingMode.HighSpeed;
+			// Lines start one pitch in from the edge; with pitch 10 and height 35, horizontal
+			// lines fall at 10, 20 and 30.
+			int i = aLinePitch;
+			while (i < aSize.Height)
+			{
+				aGraphics.DrawLine(aLinePen, 0, i, aSize.Width, i);
+				i += aLinePitch;
+			}
+			for (int j = aLinePitch; j < aSize.Width; j += aLinePitch)
+			{
+				aGraphics.DrawLine(aLinePen, j, 0, j, aSize.Height);
+			}
+		}
+
+		
+		public static void DrawFrame(Graphics aGraphics, Size aSize, Color aColor)
+		{
+			if (ObjectExtender.IsNull(aGraphics))
+			{
+				throw new ArgumentNullException("aGraphics");
+			}
+			// Returns early only when both sides are zero or less; a size with one side still
+			// positive is drawn.
+			if (Int32Extender.IsLessThanOrEqualTo(aSize.Width, 0) && Int32Extender.IsLessThanOrEqualTo(aSize.Height, 0))
+			{
+				return;
+			}
+			GraphicsUtility.DrawFrame(aGraphics, aSize, new Pen(aColor, 1f));
+		}
+
+		
+		public static void DrawFrame(Graphics aTargetGraphics, Size aSize, Pen aPen)
+		{
+			if (ObjectExtender.IsNull(aTargetGraphics))
+			{
+				throw new ArgumentNullException("aTargetGraphics");
+			}
+			if (ObjectExtender.IsNull(aPen))
+			{
+				throw new ArgumentNullException("aPen");
+			}
+			// This changes the Alignment of the caller's pen.
+			aPen.Alignment = PenAlignment.Inset;
+			GraphicsPath graphicsPath = GraphicsPathUtility.CreateRectanglePath(aSize);
+			aTargetGraphics.DrawPath(aPen, graphicsPath);
+		}
+
+		
+		public static void DrawRoundedFrame(Graphics aGraphics, Size aSize, Pen aPen, int aRoundedWidth)
+		{
+			GraphicsUtility.DrawRoundedFrame(aGraphics, aSize, aPen, aRoundedWidth, CornerLocationFlags.All);
+		}
+
+		
+		public static void DrawRoundedFrame(Graphics aGraphics, Size aSize, Pen aPen, int aRoundedWidth, CornerLocationFlags anCornerLocationFlags)
+		{
+			if (ObjectExtender.IsNull(aGraphics))
+			{
+				throw new ArgumentNullException("aGraphics");
+			}
+			if (ObjectExtender.IsNull(aPen))
+			{
+				throw new ArgumentNullException("aPen");
+			}
+			if (Int32Extender.IsNegative(aRoundedWidth))
+			{
+				throw new ArgumentOutOfRangeException("aRoundedWidth", string.Format("{0}はマイナスです。", new object[]
+				{
+					aRoundedWidth
+				}));
+			}
+			GraphicsPath path = GraphicsPathUtility.CreateRoundedRectanglePath(aSize, aRoundedWidth, anCornerLocationFlags);
+			aGraphics.DrawPath(aPen, path);
+		}
+
+		
+		/// <summary>
+		/// Copies the given rectangle of the source window, stretched, into the destination
+		/// starting at (0,0); aRatio is not read.
+		/// </summary>
+		public static void DrawWindow(Graphics aDestinationGraphics, Size aDestinationSize, IntPtr aTargetWindowHandle, Rectangle aTargetBound, float aRatio)
+		{
+			if (ObjectExtender.IsNull(aDestinationGraphics))
+			{
+				throw new ArgumentNullException("aDestinationGraphics");
+			}
+			using (Graphics graphics = Graphics.FromHwnd(aTargetWindowHandle))
+			{
+				IntPtr intPtr = graphics.GetHdc();
+				IntPtr intPtr2 = aDestinationGraphics.GetHdc();
+				try
+				{
+					// Both device contexts are released in the finally block, so the Graphics
+					// objects can be used again even when the copy fails.
+					Gdi32Api.StretchBlt(intPtr2, 0, 0, aDestinationSize.Width, aDestinationSize.Height, intPtr, aTargetBound.X, aTargetBound.Y, aTargetBound.Width, aTargetBound.Height, RasterOperationKind.SourceCopy);
+				}
+				finally
+				{
+					aDestinationGraphics.ReleaseHdc(intPtr2);
+					graphics.ReleaseHdc(intPtr);
+				}
+			}
+		}
+
+		
+		public static void Fill(Graphics aGraphics, Size aSize, Brush aBrush)
+		{
+			if (ObjectExtender.IsNull(aGraphics))
+			{
+				throw new ArgumentNullException("aGraphics");
+			}
+			if (ObjectExtender.IsNull(aBrush))
+			{
+				throw new ArgumentNullException("aBrush");
+			}
+			// Only an exact zero skips the fill; negative sizes are passed on to FillRectangle.
+			if (aSize.Width == 0 || aSize.Height == 0)
+			{
+				return;
+			}
+			aGraphics.FillRectangle(aBrush, 0, 0, aSize.Width, aSize.Height);
+		}
+
+		
+		public static void Fill(Graphics aTargetGraphics, Size aSize, Color aColor)
+		{
+			GraphicsUtility.Fill(aTargetGraphics, aSize, new SolidBrush(aColor));
+		}
+
+		
+		public static void FillDottedGrid(Graphics aGraphics, Size aSize, Color aLineColor, Color aFrameColor, Color aBackgroundColor, int aLinePitch)
+		{
+			Pen aLinePen = new Pen(aLineColor, 1f)
+			{
+				DashStyle = DashStyle.Dot
+			};
+			GraphicsUtility.FillGrid(aGraphics, aSize, aLinePen, new Pen(aFrameColor, 1f), new SolidBrush(aBackgroundColor), aLinePitch);
+		}
+
+		
+		/// <summary>
+		/// Order matters: background, then fine lines, then main lines over them, then the frame on
+		/// top.
+		/// </summary>
+		public static void FillDottedGrid(Graphics aGraphics, Size aSize, Color aMainLineColor, Color aSubLineColor, Color aFrameColor, Color aBackgroundColor, int aMainLinePitch, int aSubLinePitch)
+		{
+			GraphicsUtility.Fill(aGraphics, aSize, aBackgroundColor);
+			GraphicsUtility.DrawDottedGrid(aGraphics, aSize, aSubLineColor, aSubLinePitch);
+			GraphicsUtility.DrawDottedGrid(aGraphics, aSize, aMainLineColor, aMainLinePitch);
+			GraphicsUtility.DrawFrame(aGraphics, aSize, aFrameColor);
+		}
+
+		
+		public static void FillGrid(Graphics aGraphics, Size aSize, Pen aLinePen, Pen aFramePen, Brush aBackgroundBrush, int aLinePitch)
+		{
+			if (ObjectExtender.IsNull(aGraphics))
+			{
+				throw new ArgumentNullException("aGraphics");
+			}
+			if (ObjectExtender.IsNull(aLinePen))
+			{
+				throw new ArgumentNullException("aLinePen");
+			}
+			if (ObjectExtender.IsNull(aFramePen))
+			{
+				throw new ArgumentNullException("aFramePen");
+			}
+			if (ObjectExtender.IsNull(aBackgroundBrush))
+			{
+				throw new ArgumentNullException("aBackgroundBrush");
+			}
+			if (Int32Extender.IsLessThanOrEqualTo(aLinePitch, 0))
+			{
+				throw new ArgumentOutOfRangeException("aLinePitch", string.Format("{0}は0以下です。", new object[]
+				{
+					aLinePitch
+				}));
+			}
+			// Background first, then grid, then frame, so each later layer paints over the earlier
+			// one.
+			GraphicsUtility.Fill(aGraphics, aSize, aBackgroundBrush);
+			GraphicsUtility.DrawGrid(aGraphics, aSize, aLinePen, aLinePitch);
+			GraphicsUtility.DrawFrame(aGraphics, aSize, aFramePen);
+		}
+	}
+}
