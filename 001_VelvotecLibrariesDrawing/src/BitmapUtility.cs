@@ -305,10 +305,8 @@ namespace Velvotec.Libraries.Drawing
 			var context = BufferedGraphicsManager.Current;
 
 			// グラフィックバッファを確保
-			using (var graphics = context.Allocate(Graphics.FromImage(aTargetImage), new Rectangle(0, 0, aTargetImage.Width - 1, aTargetImage.Height - 1)))
+			using (var graphics = context.Allocate(Graphics.FromImage(aTargetImage), new Rectangle(0, 0, aTargetImage.Width, aTargetImage.Height)))
 			{
-				// The fill covers the full image size, while the buffer area is allocated one
-				// pixel smaller in each direction.
 				graphics.Graphics.Fill(aTargetImage.Size, new SolidBrush(aColor));
 				graphics.Render();
 			}

@@ -218,7 +218,7 @@ namespace Velvotec.Libraries.Drawing
                 return Color.FromName(aColorString);
         }
 
-        internal static string GetOmmitedColorName(Color aColor)
+        internal static string GetOmmitedColorName(this Color aColor)
         {
             // Reverse of GetColorFromOmmitedName; Empty maps to ".", and it is checked after r, g,
             // b so those keep their letters.

@@ -35,7 +35,7 @@ namespace Velvotec.Libraries.Drawing
 		}
 
 		
-		public static void DrawDesktopWindow(Graphics aDestinationGraphics, Size aDestinationSize, Rectangle aTargetBound, float aRatio)
+		public static void DrawDesktopWindow(this Graphics aDestinationGraphics, Size aDestinationSize, Rectangle aTargetBound, float aRatio)
 		{
 			// A zero handle makes Graphics.FromHwnd take the desktop as the source.
 			GraphicsUtility.DrawWindow(aDestinationGraphics, aDestinationSize, IntPtr.Zero, aTargetBound, aRatio);
@@ -91,15 +91,14 @@ namespace Velvotec.Libraries.Drawing
 		}
 
 		
-		public static void DrawFrame(Graphics aGraphics, Size aSize, Color aColor)
+		public static void DrawFrame(this Graphics aGraphics, Size aSize, Color aColor)
 		{
 			if (ObjectExtender.IsNull(aGraphics))
 			{
 				throw new ArgumentNullException("aGraphics");
 			}
-			// Returns early only when both sides are zero or less; a size with one side still
-			// positive is drawn.
-			if (Int32Extender.IsLessThanOrEqualTo(aSize.Width, 0) && Int32Extender.IsLessThanOrEqualTo(aSize.Height, 0))
+			// Returns early when either side is zero or less, as DrawGrid and Fill do.
+			if (Int32Extender.IsLessThanOrEqualTo(aSize.Width, 0) || Int32Extender.IsLessThanOrEqualTo(aSize.Height, 0))
 			{
 				return;
 			}
@@ -181,7 +180,7 @@ namespace Velvotec.Libraries.Drawing
 		}
 
 		
-		public static void Fill(Graphics aGraphics, Size aSize, Brush aBrush)
+		public static void Fill(this Graphics aGraphics, Size aSize, Brush aBrush)
 		{
 			if (ObjectExtender.IsNull(aGraphics))
 			{

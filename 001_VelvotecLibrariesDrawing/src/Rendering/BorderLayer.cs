@@ -47,7 +47,7 @@ namespace Velvotec.Libraries.Drawing.Rendering
 	public class BorderLayer : Layer
 	{
 		
-		public BorderLayer()
+		public BorderLayer() : this(new BorderInfo())
 		{
 		}
 
@@ -193,8 +193,7 @@ namespace Velvotec.Libraries.Drawing.Rendering
 
 		
 		/// <summary>
-		/// Built with the parameterless constructor, so the clone has none of the change handlers
-		/// that the other constructors attach.
+		/// Built with a BorderInfo of its own, then takes this layer's state through Apply.
 		/// </summary>
 		public override Layer Clone()
 		{

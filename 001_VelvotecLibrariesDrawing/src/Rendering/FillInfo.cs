@@ -1,4 +1,3 @@
-using Advanced.System.Object;
 using System;
 using System.ComponentModel;
 using System.Drawing;

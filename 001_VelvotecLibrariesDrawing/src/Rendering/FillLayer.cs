@@ -87,9 +87,9 @@ namespace Velvotec.Libraries.Drawing.Rendering
 
         public override Layer Clone()
         {
-            // The new layer starts with the same FillInfo instance, and Apply then copies the
-            // base-layer fields and FillInfo values.
-            var layer = new FillLayer(FillInfo);
+            // The new layer gets its own FillInfo, and Apply then copies the base-layer fields and
+            // FillInfo values into it.
+            var layer = new FillLayer();
             layer.Apply(this);
             return layer;
         }
@@ -103,9 +103,9 @@ namespace Velvotec.Libraries.Drawing.Rendering
             if (aGraphics.IsNull())
                 throw new ArgumentNullException("aGraphics");
 
-            // Zero-width or zero-height bounds pass this check; only a negative side skips
+            // LinearGradientBrush throws for an empty rectangle, so a side of zero or less skips
             // drawing.
-            if (aTargetBounds.Size.WidthOrHeightIsNegative())
+            if (aTargetBounds.Size.WidthOrHeightIsLessThanOrEqualToZero())
                 return;
 
             // Smoothing is set on the Graphics even when the layer is disabled, so later layers

@@ -1,4 +1,3 @@
-using Advanced.System.Object;
 using Velvotec.Libraries.Drawing.Gdi;
 using System;
 using System.ComponentModel;
@@ -307,7 +306,12 @@ namespace Velvotec.Libraries.Drawing.Rendering
 		/// フォントを作成します。
 		/// </summary>
 		/// <returns>フォント</returns>
-		public Font CreateFont() { return new Font(FontName, Size, Unit); }
+		public Font CreateFont()
+		{
+			var style = (IsBold ? FontStyle.Bold : FontStyle.Regular) | (IsItalic ? FontStyle.Italic : FontStyle.Regular)
+				| (IsUnderLine ? FontStyle.Underline : FontStyle.Regular) | (IsStrikeOut ? FontStyle.Strikeout : FontStyle.Regular);
+			return new Font(FontName, Size, style, Unit, GdiCharSet);
+		}
 
 		/// <summary>
 		/// 文字列の書式とレイアウトを作成します。

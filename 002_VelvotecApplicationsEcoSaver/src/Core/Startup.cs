@@ -28,15 +28,17 @@ namespace Velvotec.Applications.EcoSaver.Core
             if (someArguments != null && 0 < someArguments.Length && someArguments[0].HasCharacter() )
             {
                 // With an argument, this launch acts only as a client that forwards the argument
-                // and exits. The count includes this process when it runs as EcoSaver.exe.
-                if( 0 == Process.GetProcessesByName("EcoSaver").Length )
+                // and exits. The count includes this process, so 1 means no other copy is running.
+                if( 1 >= Process.GetProcessesByName("EcoSaver").Length )
                 {
                     return;
                 }
                 // "ecosaver" and "message" in the URL must match the server port name and the
                 // object URI registered below.
                 IpcClientChannel aClientChannel = new IpcClientChannel();
-                ChannelServices.RegisterChannel(aClientChannel, true);
+                // ensureSecurity is false: Mono's IPC channel (a Unix socket) is not securable and
+                // refuses true.
+                ChannelServices.RegisterChannel(aClientChannel, false);
                 RemoteMessage objMessage = (RemoteMessage)Activator.GetObject(typeof(RemoteMessage), "ipc://ecosaver/message");
 
                 // The argument is sent unchanged; the receiver acts only on text starting with
@@ -66,7 +68,8 @@ namespace Velvotec.Applications.EcoSaver.Core
                 var anObject = new RemoteMessage();
                 
                 // リモートオブジェクトセットアップ
-                ChannelServices.RegisterChannel(aServerChannel, true);
+                // false for the same reason as the client channel above.
+                ChannelServices.RegisterChannel(aServerChannel, false);
                 RemotingServices.Marshal(anObject, "message", typeof(RemoteMessage));
                 anObject.RecivedMessage += ((string aMessage) =>
                     {

@@ -1,0 +1,18 @@
+using System;
+
+namespace Velvotec.Libraries.Runtimes.Remoting
+{
+	/// <summary>
+	/// プロセス間でテキストを送るリモートオブジェクトです。
+	/// </summary>
+	public class RemoteMessage : MarshalByRefObject
+	{
+		public event Action<string> RecivedMessage;
+
+		public void Send(string aMessage)
+		{
+			var handler = RecivedMessage;
+			if (handler != null) handler(aMessage);
+		}
+	}
+}
