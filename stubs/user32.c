@@ -5,6 +5,8 @@
  * Mono's Environment.TickCount.
  * SendMessage: only WM_SYSCOMMAND with SC_MONITORPOWER is acted on: 2 (off) blanks the X screen
  * through its screen saver (XForceScreenSaver), -1 (on) brings it back; input also brings it back.
+ * Blanking is set to "not preferred" first: Xvfb's own blanking changes nothing that is seen, while
+ * the server's screen saver window covers the screen in black, as a screenshot shows.
  */
 #include <stdint.h>
 #include <time.h>
@@ -39,6 +41,9 @@ intptr_t SendMessage(intptr_t window, uint32_t message, intptr_t wParam, intptr_
     if (message != WM_SYSCOMMAND || wParam != SC_MONITORPOWER) return 0;
     Display *display = XOpenDisplay(NULL);
     if (!display) return 0;
+    int timeout, interval, blanking, exposures;
+    XGetScreenSaver(display, &timeout, &interval, &blanking, &exposures);
+    XSetScreenSaver(display, timeout, interval, DontPreferBlanking, exposures);
     XForceScreenSaver(display, lParam == 2 ? ScreenSaverActive : ScreenSaverReset);
     XCloseDisplay(display);
     return 0;

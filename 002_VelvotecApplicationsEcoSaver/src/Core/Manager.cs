@@ -74,6 +74,9 @@ namespace Velvotec.Applications.EcoSaver.Core
 
 			_standardScheme = getActiveScheme();
 			MainForm = new MainForm();
+			// The form is never shown, so its handle is made here: without one, Close only disposes
+			// the form and raises no Closed, and MyApplicationContext's loop would never end.
+			MainForm.Handle.ToString();
 			_uiContext = SynchronizationContext.Current;
 			_uiThreadId = Thread.CurrentThread.ManagedThreadId;
 			if (SettingData.IsEnableFirstMessage)

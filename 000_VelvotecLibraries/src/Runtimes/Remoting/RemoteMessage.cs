@@ -14,5 +14,10 @@ namespace Velvotec.Libraries.Runtimes.Remoting
 			var handler = RecivedMessage;
 			if (handler != null) handler(aMessage);
 		}
+
+		/// <summary>
+		/// リースを持たず、プロセスが終わるまで受け付けます(Monoはリース時間0を無期限と見なしません)。
+		/// </summary>
+		public override object InitializeLifetimeService() { return null; }
 	}
 }

@@ -16,13 +16,13 @@ namespace Velvotec.Libraries.UI.Data
 		{
 			_panels = somePanels;
 			Text = "設定";
-			ClientSize = new Size(520, 450);
+			ClientSize = new Size(600, 500);
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			MaximizeBox = false;
 			MinimizeBox = false;
 			StartPosition = FormStartPosition.CenterScreen;
 
-			myTabControl.SetBounds(5, 5, 510, 405);
+			myTabControl.SetBounds(5, 5, 590, 455);
 			foreach (var panel in somePanels)
 			{
 				var page = new TabPage(panel.Name);
@@ -31,9 +31,9 @@ namespace Velvotec.Libraries.UI.Data
 				myTabControl.TabPages.Add(page);
 			}
 			var okButton = new Button { Text = "&OK", DialogResult = DialogResult.OK };
-			okButton.SetBounds(355, 418, 75, 23);
+			okButton.SetBounds(435, 468, 75, 23);
 			var cancelButton = new Button { Text = "&Cancel", DialogResult = DialogResult.Cancel };
-			cancelButton.SetBounds(440, 418, 75, 23);
+			cancelButton.SetBounds(520, 468, 75, 23);
 			Controls.AddRange(new Control[] { myTabControl, okButton, cancelButton });
 			AcceptButton = okButton;
 			CancelButton = cancelButton;
