@@ -100,7 +100,9 @@ namespace Velvotec.Tests
 			Thread.Sleep(200);
 			Assert.Equal(1, runs);
 			release.Set();
-			SpinWait.SpinUntil(() => { processor.Start(); return runs == 2; }, 5000);
+			Thread.Sleep(200);
+			processor.Start();
+			SpinWait.SpinUntil(() => runs == 2, 5000);
 			Assert.Equal(2, runs);
 		}
 	}

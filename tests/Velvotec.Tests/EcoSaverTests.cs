@@ -75,6 +75,7 @@ namespace Velvotec.Tests
 		public void StartShowsTheFirstMessageUntilItIsUnchecked()
 		{
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()));
+			Environment.SetEnvironmentVariable("POWRPROF_STATE", Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".power"));
 			Assert.True(startAndExit(true));
 			Assert.True(startAndExit(false));
 			Assert.False(startAndExit(true));
