@@ -19,7 +19,11 @@ build() {
 case "${1:-}" in
   test)
     build
-    xvfb-run -a -s "-screen 0 1024x768x24" dotnet test Velvotec.slnx --no-build -nologo
+    status=0
+    xvfb-run -a -s "-screen 0 1024x768x24" dotnet test Velvotec.slnx --no-build -nologo | tee test.log || status=$?
+    # The summary as one plain line: "N passed, N failed".
+    sed -n 's/.*Failed: *\([0-9]*\), Passed: *\([0-9]*\).*/\2 passed, \1 failed/p' test.log | tail -n 1
+    exit "$status"
     ;;
   example)
     build
