@@ -105,6 +105,13 @@ namespace Velvotec.Applications.EcoSaver.Core
 		public static void StartScan()
 		{
 			if (handToUIThread(StartScan)) return;
+			if (_cpuCounter == null)
+			{
+				// The first reading of a new counter is always 0: it is read once here so that the
+				// first tick gets the load since the start.
+				_cpuCounter = new PerformanceCounter("Processor", "% Processor Time", "_Total");
+				_cpuCounter.NextValue();
+			}
 			if (SettingData != null) _timer.Interval = Math.Max(1, SettingData.ScanIntervalMillisecond);
 			_timer.Start();
 		}
@@ -226,7 +233,6 @@ namespace Velvotec.Applications.EcoSaver.Core
 		{
 			var info = new LastInputInfo { Size = (uint)Marshal.SizeOf(typeof(LastInputInfo)) };
 			var idleSecond = User32Api.GetLastInputInfo(ref info) ? (int)(unchecked((uint)Environment.TickCount - info.Time) / 1000) : 0;
-			if (_cpuCounter == null) _cpuCounter = new PerformanceCounter("Processor", "% Processor Time", "_Total");
 			_timer.Interval = Math.Max(1, Scan(idleSecond, _cpuCounter.NextValue()));
 		}
 
