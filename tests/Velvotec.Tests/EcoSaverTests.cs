@@ -9,6 +9,7 @@ using System.Runtime.Remoting.Channels.Ipc;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
 using Velvotec.Applications.EcoSaver.Core;
+using Velvotec.Applications.EcoSaver.Resources;
 using Velvotec.Applications.EcoSaver.UI;
 using Velvotec.Libraries.Diagnostics;
 using Velvotec.Libraries.Environments;
@@ -177,9 +178,11 @@ namespace Velvotec.Tests
 				form.ToggleScanStatus();
 				Assert.False(Manager.Timer.Enabled);
 				Assert.Equal("再開(&R)", menuItem.Text);
+				Assert.Same(ResourceProvider.ServiceStoppedIcon, field<NotifyIcon>(form, "myNotifyIcon").Icon);
 				form.ToggleScanStatus();
 				Assert.True(Manager.Timer.Enabled);
 				Assert.Equal("一時停止(&T)", menuItem.Text);
+				Assert.Same(ResourceProvider.ServiceRunningIcon, field<NotifyIcon>(form, "myNotifyIcon").Icon);
 
 				// 終了: the scan stops, the icon goes and the settings are saved.
 				form.Close();
