@@ -3,6 +3,7 @@ using Velvotec.Libraries.IO;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
 using System.Text;
 using System.Windows.Forms;
 
@@ -185,7 +186,7 @@ namespace Velvotec.Libraries.Drawing
 			using (var gr = Graphics.FromImage(image))
 			{
 				// 背景の作成
-				gr.FillRectangle(new SolidBrush(aColor), 0, 0, image.Width, image.Height);
+				using (var brush = new SolidBrush(aColor)) gr.FillRectangle(brush, 0, 0, image.Width, image.Height);
 			}
 			return image;
 		}
@@ -283,7 +284,8 @@ namespace Velvotec.Libraries.Drawing
 			var context = BufferedGraphicsManager.Current;
 
 			// グラフィックバッファを確保
-			using (var graphics = context.Allocate(Graphics.FromImage(aTargetImage), new Rectangle(0, 0, aTargetImage.Width, aTargetImage.Height)))
+			using (var targetGraphics = Graphics.FromImage(aTargetImage))
+			using (var graphics = context.Allocate(targetGraphics, new Rectangle(0, 0, aTargetImage.Width, aTargetImage.Height)))
 			{
 				// Drawing goes to the buffer first and Render copies it onto the image's own
 				// graphics.
@@ -305,9 +307,10 @@ namespace Velvotec.Libraries.Drawing
 			var context = BufferedGraphicsManager.Current;
 
 			// グラフィックバッファを確保
-			using (var graphics = context.Allocate(Graphics.FromImage(aTargetImage), new Rectangle(0, 0, aTargetImage.Width, aTargetImage.Height)))
+			using (var targetGraphics = Graphics.FromImage(aTargetImage))
+			using (var graphics = context.Allocate(targetGraphics, new Rectangle(0, 0, aTargetImage.Width, aTargetImage.Height)))
 			{
-				graphics.Graphics.Fill(aTargetImage.Size, new SolidBrush(aColor));
+				using (var brush = new SolidBrush(aColor)) graphics.Graphics.Fill(aTargetImage.Size, brush);
 				graphics.Render();
 			}
 		}
@@ -364,9 +367,9 @@ namespace Velvotec.Libraries.Drawing
 			if (aBitmap.IsNull()) throw new ArgumentNullException("aBitmap");
 
 			var tempFile = File.CreateTemporaryFile();
-			// The extension is set before saving, so the saved path ends in bmp.
+			// The extension is set before saving, so the saved path ends in bmp, and the data is BMP too.
 			tempFile.Extension = "bmp";
-			aBitmap.Save((string)tempFile);
+			aBitmap.Save((string)tempFile, ImageFormat.Bmp);
 			// The returned file stays on disk; the caller is responsible for it.
 			return tempFile;
 		}

@@ -44,15 +44,20 @@ namespace Velvotec.Libraries.Drawing
 		
 		public static void DrawDottedGrid(Graphics aGraphics, Size aSize, Color aLineColor, int aLinePitch)
 		{
-			Pen pen = new Pen(aLineColor, 1f);
-			pen.DashStyle = DashStyle.Dot;
-			GraphicsUtility.DrawGrid(aGraphics, aSize, pen, aLinePitch);
+			using (Pen pen = new Pen(aLineColor, 1f))
+			{
+				pen.DashStyle = DashStyle.Dot;
+				GraphicsUtility.DrawGrid(aGraphics, aSize, pen, aLinePitch);
+			}
 		}
 
 		
 		public static void DrawGrid(Graphics aGraphics, Size aSize, Color aLineColor, int aLinePitch)
 		{
-			GraphicsUtility.DrawGrid(aGraphics, aSize, new Pen(aLineColor, 1f), aLinePitch);
+			using (Pen pen = new Pen(aLineColor, 1f))
+			{
+				GraphicsUtility.DrawGrid(aGraphics, aSize, pen, aLinePitch);
+			}
 		}
 
 		
@@ -102,7 +107,10 @@ namespace Velvotec.Libraries.Drawing
 			{
 				return;
 			}
-			GraphicsUtility.DrawFrame(aGraphics, aSize, new Pen(aColor, 1f));
+			using (Pen pen = new Pen(aColor, 1f))
+			{
+				GraphicsUtility.DrawFrame(aGraphics, aSize, pen);
+			}
 		}
 
 		
@@ -118,8 +126,10 @@ namespace Velvotec.Libraries.Drawing
 			}
 			// This changes the Alignment of the caller's pen.
 			aPen.Alignment = PenAlignment.Inset;
-			GraphicsPath graphicsPath = GraphicsPathUtility.CreateRectanglePath(aSize);
-			aTargetGraphics.DrawPath(aPen, graphicsPath);
+			using (GraphicsPath graphicsPath = GraphicsPathUtility.CreateRectanglePath(aSize))
+			{
+				aTargetGraphics.DrawPath(aPen, graphicsPath);
+			}
 		}
 
 		
@@ -146,8 +156,10 @@ namespace Velvotec.Libraries.Drawing
 					aRoundedWidth
 				}));
 			}
-			GraphicsPath path = GraphicsPathUtility.CreateRoundedRectanglePath(aSize, aRoundedWidth, anCornerLocationFlags);
-			aGraphics.DrawPath(aPen, path);
+			using (GraphicsPath path = GraphicsPathUtility.CreateRoundedRectanglePath(aSize, aRoundedWidth, anCornerLocationFlags))
+			{
+				aGraphics.DrawPath(aPen, path);
+			}
 		}
 
 		
@@ -201,17 +213,24 @@ namespace Velvotec.Libraries.Drawing
 		
 		public static void Fill(Graphics aTargetGraphics, Size aSize, Color aColor)
 		{
-			GraphicsUtility.Fill(aTargetGraphics, aSize, new SolidBrush(aColor));
+			using (SolidBrush brush = new SolidBrush(aColor))
+			{
+				GraphicsUtility.Fill(aTargetGraphics, aSize, brush);
+			}
 		}
 
 		
 		public static void FillDottedGrid(Graphics aGraphics, Size aSize, Color aLineColor, Color aFrameColor, Color aBackgroundColor, int aLinePitch)
 		{
-			Pen aLinePen = new Pen(aLineColor, 1f)
+			using (Pen aLinePen = new Pen(aLineColor, 1f)
 			{
 				DashStyle = DashStyle.Dot
-			};
-			GraphicsUtility.FillGrid(aGraphics, aSize, aLinePen, new Pen(aFrameColor, 1f), new SolidBrush(aBackgroundColor), aLinePitch);
+			})
+			using (Pen aFramePen = new Pen(aFrameColor, 1f))
+			using (SolidBrush aBackgroundBrush = new SolidBrush(aBackgroundColor))
+			{
+				GraphicsUtility.FillGrid(aGraphics, aSize, aLinePen, aFramePen, aBackgroundBrush, aLinePitch);
+			}
 		}
 
 		

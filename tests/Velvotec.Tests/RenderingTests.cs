@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Linq;
 using Velvotec.Libraries.Drawing;
 using Velvotec.Libraries.Drawing.Rendering;
 using Xunit;
@@ -119,6 +120,14 @@ namespace Velvotec.Tests
 			var font = style.CreateFont();
 			Assert.Equal(FontStyle.Bold | FontStyle.Italic | FontStyle.Underline | FontStyle.Strikeout, font.Style);
 			Assert.Equal(style.GdiCharSet, font.GdiCharSet);
+
+			// The alignment reaches the drawing: bottom right puts every dark pixel in that quarter.
+			var aligned = new TextLayer(new TextStyleInfo("DejaVu Sans", 10) { Alignment = ContentAlignment.BottomRight }) { Text = "W" };
+			var image = BitmapUtility.CreateMonochromeBitmap(new Size(40, 40), Color.White);
+			using (var g = Graphics.FromImage(image)) aligned.Paint(g, new Rectangle(0, 0, 40, 40));
+			var dark = Enumerable.Range(0, 1600).Where(i => image.GetPixel(i % 40, i / 40).GetBrightness() < 0.5f).ToList();
+			Assert.NotEmpty(dark);
+			Assert.All(dark, i => Assert.True(i % 40 >= 20 && i / 40 >= 20));
 			Assert.Throws<ArgumentException>(() => new TextStyleInfo("", 1));
 		}
 	}

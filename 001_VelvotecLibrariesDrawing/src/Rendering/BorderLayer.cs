@@ -259,8 +259,11 @@ namespace Velvotec.Libraries.Drawing.Rendering
 			});
 			// The clip is set after the border is drawn, so only painting that follows is kept
 			// inside the border; it intersects with any clip already set.
-			GraphicsPath path = GraphicsPathUtility.CreateRoundedRectanglePath(BorderLayer.createInlineBounds(aTargetBounds), this.BorderInfo.CornerRoundRadius, this.BorderInfo.CornerRoundLocationFlags);
-			aGraphics.SetClip(GraphicsPathUtility.CreateRegion(path), CombineMode.Intersect);
+			using (GraphicsPath path = GraphicsPathUtility.CreateRoundedRectanglePath(BorderLayer.createInlineBounds(aTargetBounds), this.BorderInfo.CornerRoundRadius, this.BorderInfo.CornerRoundLocationFlags))
+			using (Region region = GraphicsPathUtility.CreateRegion(path))
+			{
+				aGraphics.SetClip(region, CombineMode.Intersect);
+			}
 		}
 
 		

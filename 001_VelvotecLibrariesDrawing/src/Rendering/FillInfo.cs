@@ -121,6 +121,7 @@ namespace Velvotec.Libraries.Drawing.Rendering
 			{
 				if (value == _gradientMode) return;
 				_gradientMode = value;
+				OnPropertyChanged(new PropertyChangedEventArgs("GradientMode"));
 			}
 		}
 

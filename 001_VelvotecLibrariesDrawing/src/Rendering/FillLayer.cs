@@ -96,6 +96,8 @@ namespace Velvotec.Libraries.Drawing.Rendering
 
         public override void Close()
         {
+            // A FillInfo shared with other layers lives on, so it must not keep this layer alive.
+            FillInfo.PropertyChanged -= onFillInfoPropertyChanged;
         }
 
         public override void Paint(Graphics aGraphics, Rectangle aTargetBounds)

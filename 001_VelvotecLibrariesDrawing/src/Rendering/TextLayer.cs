@@ -126,8 +126,13 @@ namespace Velvotec.Libraries.Drawing.Rendering
             if (!IsEnabled)
                 return;
 
-            // The font, brush and format are created on every draw.
-            aGraphics.DrawString(aText, StyleInfo.CreateFont(), new SolidBrush(StyleInfo.Color), aTargetBounds, StyleInfo.CreateFormat());
+            // The font, brush and format are created on every draw and disposed after it.
+            using (var font = StyleInfo.CreateFont())
+            using (var brush = new SolidBrush(StyleInfo.Color))
+            using (var format = StyleInfo.CreateFormat())
+            {
+                aGraphics.DrawString(aText, font, brush, aTargetBounds, format);
+            }
         }
     }
 }

@@ -287,6 +287,7 @@ namespace Velvotec.Libraries.Drawing.Rendering
 			Color = aStyleInfo.Color;
 			FormatFlags = aStyleInfo.FormatFlags;
 			Trimming = aStyleInfo.Trimming;
+			GdiCharSet = aStyleInfo.GdiCharSet;
 		}
 
 		/// <summary>
@@ -317,7 +318,29 @@ namespace Velvotec.Libraries.Drawing.Rendering
 		/// 文字列の書式とレイアウトを作成します。
 		/// </summary>
 		/// <returns>文字列の書式とレイアウト</returns>
-		public StringFormat CreateFormat() { return new StringFormat { FormatFlags = FormatFlags, Trimming = Trimming }; }
+		public StringFormat CreateFormat()
+		{
+			// The column of the alignment gives the horizontal position and its row the vertical one.
+			return new StringFormat
+			{
+				FormatFlags = FormatFlags,
+				Trimming = Trimming,
+				Alignment = toStringAlignment(ContentAlignment.TopCenter | ContentAlignment.MiddleCenter | ContentAlignment.BottomCenter,
+					ContentAlignment.TopRight | ContentAlignment.MiddleRight | ContentAlignment.BottomRight),
+				LineAlignment = toStringAlignment(ContentAlignment.MiddleLeft | ContentAlignment.MiddleCenter | ContentAlignment.MiddleRight,
+					ContentAlignment.BottomLeft | ContentAlignment.BottomCenter | ContentAlignment.BottomRight)
+			};
+		}
+
+		/// <summary>
+		/// 配置が中央または奥の組にあればその位置を、どちらでもなければ手前を返します。
+		/// </summary>
+		private StringAlignment toStringAlignment(ContentAlignment someCenters, ContentAlignment someFars)
+		{
+			if ((Alignment & someCenters) != 0) return StringAlignment.Center;
+			if ((Alignment & someFars) != 0) return StringAlignment.Far;
+			return StringAlignment.Near;
+		}
 
 		/// <summary>
 		/// PropertyChangedイベントを送信します。
