@@ -214,6 +214,16 @@ namespace Velvotec.Tests
 		public void MessagesReachTheRunningCopyAndNoCopyEndsQuietly()
 		{
 			Startup.Main(new[] { "/start" });
+			// As run.sh starts it, through a runtime named EcoSaver, the copy counts itself and still ends quietly.
+			var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+			var runtime = Path.Combine(folder, "EcoSaver");
+			File.Copy(Process.GetCurrentProcess().MainModule.FileName, runtime);
+			using (var copy = Process.Start(new ProcessStartInfo(runtime, "\"" + typeof(Startup).Assembly.Location + "\" /start") { UseShellExecute = false }))
+			{
+				Assert.True(copy.WaitForExit(30000));
+				Assert.Equal(0, copy.ExitCode);
+			}
+			Directory.Delete(folder, true);
 
 			var name = "velvotec-test-" + Guid.NewGuid().ToString("N");
 			ChannelServices.RegisterChannel(new IpcChannel(name), false);

@@ -302,11 +302,13 @@ namespace Velvotec.Applications.EcoSaver.UI
 			// A new entry starts with an empty path and argument and normal window style and
 			// priority, for the dialog to fill in.
 			ProcessItem item = new ProcessItem( "", "", ProcessWindowStyle.Normal, ProcessPriorityClass.Normal );
-			ProcessItemSettingForm form = new ProcessItemSettingForm();
-			if ( DialogResult.OK == form.ShowDialog( item, this ) )
+			using ( ProcessItemSettingForm form = new ProcessItemSettingForm() )
 			{
-				ListViewItem listViewItem = createListViewItem( form.BuildData() );
-				myListView.Items.Add( listViewItem );
+				if ( DialogResult.OK == form.ShowDialog( item, this ) )
+				{
+					ListViewItem listViewItem = createListViewItem( form.BuildData() );
+					myListView.Items.Add( listViewItem );
+				}
 			}
 		}
 
@@ -315,14 +317,16 @@ namespace Velvotec.Applications.EcoSaver.UI
 			ProcessItem item = myListView.SelectedProcessItem;
 			// The context menu only opens when a process item is selected, so index 0 exists here.
 			int selectedIndex = myListView.SelectedIndices[ 0 ];
-			ProcessItemSettingForm form = new ProcessItemSettingForm();
-			if ( DialogResult.OK == form.ShowDialog( item, this ) )
+			using ( ProcessItemSettingForm form = new ProcessItemSettingForm() )
 			{
-				ListViewItem listViewItem = createListViewItem( form.BuildData() );
-				// Removing and inserting at the same index keeps the edited entry in its place in
-				// the list.
-				myListView.Items.RemoveAt( selectedIndex );
-				myListView.Items.Insert( selectedIndex, listViewItem );
+				if ( DialogResult.OK == form.ShowDialog( item, this ) )
+				{
+					ListViewItem listViewItem = createListViewItem( form.BuildData() );
+					// Removing and inserting at the same index keeps the edited entry in its place in
+					// the list.
+					myListView.Items.RemoveAt( selectedIndex );
+					myListView.Items.Insert( selectedIndex, listViewItem );
+				}
 			}
 		}
 

@@ -23,7 +23,8 @@ namespace Velvotec.Applications.EcoSaver.UI
 				myFrequencyLabel.Text = CPU.Frequency + "MHz / " + CPU.MaxFrequency + "MHz";
 			});
 
-			myScanTimer = new System.Windows.Forms.Timer();
+			// In the form's components, so that the timer is disposed with the form however it closes.
+			myScanTimer = new System.Windows.Forms.Timer(components);
 			myScanTimer.Interval = 1000;
 			myScanTimer.Tick += (e, r) =>
 			{

@@ -132,9 +132,9 @@ namespace Velvotec.Applications.EcoSaver.UI {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void myFilePathTextBox_TextChanged(object sender, EventArgs e) {
-            // A path made only of spaces passes this check and enables OK, although BuildData
-            // later trims it to empty.
-            if (myFilePathTextBox.Text.IsEmpty()) {
+            // The path is checked as BuildData saves it, trimmed, so a path of spaces alone
+            // leaves OK disabled.
+            if (myFilePathTextBox.Text.Trim().IsEmpty()) {
                 myOkButton.Enabled = false;
                 return;
             }

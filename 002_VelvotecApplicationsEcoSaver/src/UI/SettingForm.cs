@@ -103,12 +103,13 @@ namespace Velvotec.Applications.EcoSaver.UI
             // A new entry starts with an empty path and argument and normal window style and
             // priority; nothing is added unless the item dialog returns OK.
             ProcessItem aSource = new ProcessItem("", "", ProcessWindowStyle.Normal, ProcessPriorityClass.Normal);
-            ProcessItemSettingForm form = new ProcessItemSettingForm();
-
-            if (form.ShowDialog(aSource, this) == DialogResult.OK)
+            using (ProcessItemSettingForm form = new ProcessItemSettingForm())
             {
-                ListViewItem lv = this.CreateListViewItem(form.BuildData());
-                myListView.Items.Add(lv);
+                if (form.ShowDialog(aSource, this) == DialogResult.OK)
+                {
+                    ListViewItem lv = this.CreateListViewItem(form.BuildData());
+                    myListView.Items.Add(lv);
+                }
             }
         }
 
@@ -118,14 +119,16 @@ namespace Velvotec.Applications.EcoSaver.UI
             // Index zero is read before the dialog opens so the edited row goes back to the same
             // position; the context menu opens only when an item is selected.
             Int32 aSelectedIndex = this.myListView.SelectedIndices[0];
-            ProcessItemSettingForm form = new ProcessItemSettingForm();
-            if (form.ShowDialog(aSource, this) == DialogResult.OK)
+            using (ProcessItemSettingForm form = new ProcessItemSettingForm())
             {
-                ListViewItem lv = this.CreateListViewItem(form.BuildData());
-                // Removing then inserting at the saved index keeps the row order instead of moving
-                // the edited entry to the end.
-                this.myListView.Items.RemoveAt(aSelectedIndex);
-                this.myListView.Items.Insert(aSelectedIndex, lv);
+                if (form.ShowDialog(aSource, this) == DialogResult.OK)
+                {
+                    ListViewItem lv = this.CreateListViewItem(form.BuildData());
+                    // Removing then inserting at the saved index keeps the row order instead of moving
+                    // the edited entry to the end.
+                    this.myListView.Items.RemoveAt(aSelectedIndex);
+                    this.myListView.Items.Insert(aSelectedIndex, lv);
+                }
             }
         }
 
