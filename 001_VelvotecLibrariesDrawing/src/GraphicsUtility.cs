@@ -63,17 +63,14 @@ namespace Velvotec.Libraries.Drawing
 		
 		public static void DrawGrid(Graphics aGraphics, Size aSize, Pen aLinePen, int aLinePitch)
 		{
-			if (ObjectExtender.IsNull(aGraphics))
+			if (aGraphics.IsNull())
 			{
 				throw new ArgumentNullException("aGraphics");
 			}
 			// Zero or negative spacing is rejected; otherwise the loops below would never end.
-			if (Int32Extender.IsLessThanOrEqualTo(aLinePitch, 0))
+			if (aLinePitch.IsLessThanOrEqualTo(0))
 			{
-				throw new ArgumentOutOfRangeException("aLinePitch", string.Format("{0}は0以下です。", new object[]
-				{
-					aLinePitch
-				}));
+				throw new ArgumentOutOfRangeException("aLinePitch", string.Format("{0}は0以下です。", aLinePitch));
 			}
 			if (aSize.Width == 0 || aSize.Height == 0)
 			{
@@ -83,11 +80,9 @@ namespace Velvotec.Libraries.Drawing
 			aGraphics.SmoothingMode = SmoothingMode.HighSpeed;
 			// Lines start one pitch in from the edge; with pitch 10 and height 35, horizontal
 			// lines fall at 10, 20 and 30.
-			int i = aLinePitch;
-			while (i < aSize.Height)
+			for (int i = aLinePitch; i < aSize.Height; i += aLinePitch)
 			{
 				aGraphics.DrawLine(aLinePen, 0, i, aSize.Width, i);
-				i += aLinePitch;
 			}
 			for (int j = aLinePitch; j < aSize.Width; j += aLinePitch)
 			{
@@ -98,12 +93,12 @@ namespace Velvotec.Libraries.Drawing
 		
 		public static void DrawFrame(this Graphics aGraphics, Size aSize, Color aColor)
 		{
-			if (ObjectExtender.IsNull(aGraphics))
+			if (aGraphics.IsNull())
 			{
 				throw new ArgumentNullException("aGraphics");
 			}
 			// Returns early when either side is zero or less, as DrawGrid and Fill do.
-			if (Int32Extender.IsLessThanOrEqualTo(aSize.Width, 0) || Int32Extender.IsLessThanOrEqualTo(aSize.Height, 0))
+			if (aSize.Width.IsLessThanOrEqualTo(0) || aSize.Height.IsLessThanOrEqualTo(0))
 			{
 				return;
 			}
@@ -116,11 +111,11 @@ namespace Velvotec.Libraries.Drawing
 		
 		public static void DrawFrame(Graphics aTargetGraphics, Size aSize, Pen aPen)
 		{
-			if (ObjectExtender.IsNull(aTargetGraphics))
+			if (aTargetGraphics.IsNull())
 			{
 				throw new ArgumentNullException("aTargetGraphics");
 			}
-			if (ObjectExtender.IsNull(aPen))
+			if (aPen.IsNull())
 			{
 				throw new ArgumentNullException("aPen");
 			}
@@ -141,20 +136,17 @@ namespace Velvotec.Libraries.Drawing
 		
 		public static void DrawRoundedFrame(Graphics aGraphics, Size aSize, Pen aPen, int aRoundedWidth, CornerLocationFlags anCornerLocationFlags)
 		{
-			if (ObjectExtender.IsNull(aGraphics))
+			if (aGraphics.IsNull())
 			{
 				throw new ArgumentNullException("aGraphics");
 			}
-			if (ObjectExtender.IsNull(aPen))
+			if (aPen.IsNull())
 			{
 				throw new ArgumentNullException("aPen");
 			}
-			if (Int32Extender.IsNegative(aRoundedWidth))
+			if (aRoundedWidth.IsNegative())
 			{
-				throw new ArgumentOutOfRangeException("aRoundedWidth", string.Format("{0}はマイナスです。", new object[]
-				{
-					aRoundedWidth
-				}));
+				throw new ArgumentOutOfRangeException("aRoundedWidth", string.Format("{0}はマイナスです。", aRoundedWidth));
 			}
 			using (GraphicsPath path = GraphicsPathUtility.CreateRoundedRectanglePath(aSize, aRoundedWidth, anCornerLocationFlags))
 			{
@@ -169,24 +161,24 @@ namespace Velvotec.Libraries.Drawing
 		/// </summary>
 		public static void DrawWindow(Graphics aDestinationGraphics, Size aDestinationSize, IntPtr aTargetWindowHandle, Rectangle aTargetBound, float aRatio)
 		{
-			if (ObjectExtender.IsNull(aDestinationGraphics))
+			if (aDestinationGraphics.IsNull())
 			{
 				throw new ArgumentNullException("aDestinationGraphics");
 			}
 			using (Graphics graphics = Graphics.FromHwnd(aTargetWindowHandle))
 			{
-				IntPtr intPtr = graphics.GetHdc();
-				IntPtr intPtr2 = aDestinationGraphics.GetHdc();
+				IntPtr sourceDC = graphics.GetHdc();
+				IntPtr destinationDC = aDestinationGraphics.GetHdc();
 				try
 				{
 					// Both device contexts are released in the finally block, so the Graphics
 					// objects can be used again even when the copy fails.
-					Gdi32Api.StretchBlt(intPtr2, 0, 0, aDestinationSize.Width, aDestinationSize.Height, intPtr, aTargetBound.X, aTargetBound.Y, aTargetBound.Width, aTargetBound.Height, RasterOperationKind.SourceCopy);
+					Gdi32Api.StretchBlt(destinationDC, 0, 0, aDestinationSize.Width, aDestinationSize.Height, sourceDC, aTargetBound.X, aTargetBound.Y, aTargetBound.Width, aTargetBound.Height, RasterOperationKind.SourceCopy);
 				}
 				finally
 				{
-					aDestinationGraphics.ReleaseHdc(intPtr2);
-					graphics.ReleaseHdc(intPtr);
+					aDestinationGraphics.ReleaseHdc(destinationDC);
+					graphics.ReleaseHdc(sourceDC);
 				}
 			}
 		}
@@ -194,11 +186,11 @@ namespace Velvotec.Libraries.Drawing
 		
 		public static void Fill(this Graphics aGraphics, Size aSize, Brush aBrush)
 		{
-			if (ObjectExtender.IsNull(aGraphics))
+			if (aGraphics.IsNull())
 			{
 				throw new ArgumentNullException("aGraphics");
 			}
-			if (ObjectExtender.IsNull(aBrush))
+			if (aBrush.IsNull())
 			{
 				throw new ArgumentNullException("aBrush");
 			}
@@ -249,28 +241,25 @@ namespace Velvotec.Libraries.Drawing
 		
 		public static void FillGrid(Graphics aGraphics, Size aSize, Pen aLinePen, Pen aFramePen, Brush aBackgroundBrush, int aLinePitch)
 		{
-			if (ObjectExtender.IsNull(aGraphics))
+			if (aGraphics.IsNull())
 			{
 				throw new ArgumentNullException("aGraphics");
 			}
-			if (ObjectExtender.IsNull(aLinePen))
+			if (aLinePen.IsNull())
 			{
 				throw new ArgumentNullException("aLinePen");
 			}
-			if (ObjectExtender.IsNull(aFramePen))
+			if (aFramePen.IsNull())
 			{
 				throw new ArgumentNullException("aFramePen");
 			}
-			if (ObjectExtender.IsNull(aBackgroundBrush))
+			if (aBackgroundBrush.IsNull())
 			{
 				throw new ArgumentNullException("aBackgroundBrush");
 			}
-			if (Int32Extender.IsLessThanOrEqualTo(aLinePitch, 0))
+			if (aLinePitch.IsLessThanOrEqualTo(0))
 			{
-				throw new ArgumentOutOfRangeException("aLinePitch", string.Format("{0}は0以下です。", new object[]
-				{
-					aLinePitch
-				}));
+				throw new ArgumentOutOfRangeException("aLinePitch", string.Format("{0}は0以下です。", aLinePitch));
 			}
 			// Background first, then grid, then frame, so each later layer paints over the earlier
 			// one.

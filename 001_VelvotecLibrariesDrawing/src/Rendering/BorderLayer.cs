@@ -63,23 +63,22 @@ namespace Velvotec.Libraries.Drawing.Rendering
 		/// </summary>
 		public BorderLayer(BorderInfo anInfo, string aName)
 		{
-			this._borderInfo = new BorderInfo();
-			if (ObjectExtender.IsNull(anInfo))
+			if (anInfo.IsNull())
 			{
 				throw new ArgumentNullException("anInfo");
 			}
-			if (ObjectExtender.IsNull(aName))
+			if (aName.IsNull())
 			{
 				throw new ArgumentNullException("aName");
 			}
 			this._borderInfo = anInfo;
-			this._borderInfo.PropertyChanged += delegate(object e, PropertyChangedEventArgs o)
+			this._borderInfo.PropertyChanged += delegate(object sender, PropertyChangedEventArgs e)
 			{
 				this.OnPropertyChanged(new PropertyChangedEventArgs("BorderInfo"));
 			};
 			// Any property change on this layer drops the cached pens, so the next paint rebuilds
 			// them from the current BorderInfo.
-			base.PropertyChanged += delegate(object e, PropertyChangedEventArgs o)
+			base.PropertyChanged += delegate(object sender, PropertyChangedEventArgs e)
 			{
 				this.destroyResources();
 			};
@@ -177,7 +176,7 @@ namespace Velvotec.Libraries.Drawing.Rendering
 		/// </summary>
 		public void Apply(BorderLayer aLayer)
 		{
-			if (ObjectExtender.IsNull(aLayer))
+			if (aLayer.IsNull())
 			{
 				throw new ArgumentNullException("aLayer");
 			}
@@ -205,12 +204,12 @@ namespace Velvotec.Libraries.Drawing.Rendering
 		
 		public override void Paint(Graphics aGraphics, Rectangle aTargetBounds)
 		{
-			if (ObjectExtender.IsNull(aGraphics))
+			if (aGraphics.IsNull())
 			{
 				throw new ArgumentNullException("aGraphics");
 			}
 			// Negative sizes draw nothing; a zero size still goes on and paints.
-			if (SizeExtender.WidthOrHeightIsNegative(aTargetBounds.Size))
+			if (aTargetBounds.Size.WidthOrHeightIsNegative())
 			{
 				return;
 			}
@@ -233,26 +232,26 @@ namespace Velvotec.Libraries.Drawing.Rendering
 			// One pixel less in each direction keeps the right and bottom edges inside the target;
 			// at 100 by 50 the lines end at X+99 and Y+49.
 			Rectangle rectangle = new Rectangle(aTargetBounds.X, aTargetBounds.Y, aTargetBounds.Width - 1, aTargetBounds.Height - 1);
-			GraphicsPath graphicsPath = this.createTopBorderPath(rectangle);
-			GraphicsPath graphicsPath2 = this.createRightBorderPath(rectangle);
-			GraphicsPath graphicsPath3 = this.createBottomBorderPath(rectangle);
-			GraphicsPath graphicsPath4 = this.createLeftBorderPath(rectangle);
-			aGraphics.DrawPath(this.TopBorderPen, graphicsPath);
-			aGraphics.DrawPath(this.RightBorderPen, graphicsPath2);
-			aGraphics.DrawPath(this.BottomBorderPen, graphicsPath3);
-			aGraphics.DrawPath(this.LeftBorderPen, graphicsPath4);
+			GraphicsPath topPath = this.createTopBorderPath(rectangle);
+			GraphicsPath rightPath = this.createRightBorderPath(rectangle);
+			GraphicsPath bottomPath = this.createBottomBorderPath(rectangle);
+			GraphicsPath leftPath = this.createLeftBorderPath(rectangle);
+			aGraphics.DrawPath(this.TopBorderPen, topPath);
+			aGraphics.DrawPath(this.RightBorderPen, rightPath);
+			aGraphics.DrawPath(this.BottomBorderPen, bottomPath);
+			aGraphics.DrawPath(this.LeftBorderPen, leftPath);
 			// Joining the four paths happens after drawing and before disposal, so it has no
 			// effect on what is painted.
-			graphicsPath.AddPath(graphicsPath2, true);
-			graphicsPath.AddPath(graphicsPath3, true);
-			graphicsPath.AddPath(graphicsPath4, true);
-			graphicsPath.CloseAllFigures();
+			topPath.AddPath(rightPath, true);
+			topPath.AddPath(bottomPath, true);
+			topPath.AddPath(leftPath, true);
+			topPath.CloseAllFigures();
 			new List<IDisposable>(new GraphicsPath[]
 			{
-				graphicsPath,
-				graphicsPath2,
-				graphicsPath3,
-				graphicsPath4
+				topPath,
+				rightPath,
+				bottomPath,
+				leftPath
 			}).ForEach(delegate(IDisposable obj)
 			{
 				obj.Dispose();
@@ -272,9 +271,7 @@ namespace Velvotec.Libraries.Drawing.Rendering
 		/// </summary>
 		private static Rectangle createInlineBounds(Rectangle aBounds)
 		{
-			int num = 1;
-			int num2 = 2;
-			return new Rectangle(aBounds.X + num, aBounds.Y + num, aBounds.Width - num2, aBounds.Height - num2);
+			return new Rectangle(aBounds.X + 1, aBounds.Y + 1, aBounds.Width - 2, aBounds.Height - 2);
 		}
 
 		
@@ -297,12 +294,12 @@ namespace Velvotec.Libraries.Drawing.Rendering
 			}
 			if (this.BorderInfo.IsEnabledRoundedCornerForTopRight)
 			{
-				graphicsPath.AddLine(graphicsPath.GetLastPoint(), new PointF((float)(aBounds.Right - this.CornerRoundRadius), (float)aBounds.Top));
-				graphicsPath.AddArc(graphicsPath.GetLastPoint().X - (float)this.CornerRoundRadius, (float)aBounds.Top, (float)this.RoundedCircleWidth, (float)this.RoundedCircleWidth, 270f, 45f);
+				graphicsPath.AddLine(graphicsPath.GetLastPoint(), new PointF(aBounds.Right - this.CornerRoundRadius, aBounds.Top));
+				graphicsPath.AddArc(graphicsPath.GetLastPoint().X - this.CornerRoundRadius, aBounds.Top, this.RoundedCircleWidth, this.RoundedCircleWidth, 270f, 45f);
 			}
 			else
 			{
-				graphicsPath.AddLine(graphicsPath.GetLastPoint(), new PointF((float)aBounds.Right, (float)aBounds.Top));
+				graphicsPath.AddLine(graphicsPath.GetLastPoint(), new PointF(aBounds.Right, aBounds.Top));
 			}
 			return graphicsPath;
 		}
@@ -321,14 +318,14 @@ namespace Velvotec.Libraries.Drawing.Rendering
 			}
 			if (this.BorderInfo.IsEnabledRoundedCornerForBottomRight)
 			{
-				graphicsPath.AddLine(graphicsPath.GetLastPoint(), new PointF((float)aBounds.Right, (float)(aBounds.Bottom - this.CornerRoundRadius)));
-				graphicsPath.AddArc(graphicsPath.GetLastPoint().X - (float)this.RoundedCircleWidth, (float)(aBounds.Bottom - this.RoundedCircleWidth), (float)this.RoundedCircleWidth, (float)this.RoundedCircleWidth, 0f, 45f);
+				graphicsPath.AddLine(graphicsPath.GetLastPoint(), new PointF(aBounds.Right, aBounds.Bottom - this.CornerRoundRadius));
+				graphicsPath.AddArc(graphicsPath.GetLastPoint().X - this.RoundedCircleWidth, aBounds.Bottom - this.RoundedCircleWidth, this.RoundedCircleWidth, this.RoundedCircleWidth, 0f, 45f);
 			}
 			else
 			{
 				// The square right edge runs one pixel past the bottom to overlap the bottom
 				// edge's corner pixel.
-				graphicsPath.AddLine(graphicsPath.GetLastPoint(), new PointF((float)aBounds.Right, (float)(aBounds.Bottom + 1)));
+				graphicsPath.AddLine(graphicsPath.GetLastPoint(), new PointF(aBounds.Right, aBounds.Bottom + 1));
 			}
 			return graphicsPath;
 		}
@@ -347,12 +344,12 @@ namespace Velvotec.Libraries.Drawing.Rendering
 			}
 			if (this.BorderInfo.IsEnabledRoundedCornerForBottomLeft)
 			{
-				graphicsPath.AddLine(graphicsPath.GetLastPoint(), new PointF((float)(aBounds.Left + this.CornerRoundRadius), (float)aBounds.Bottom));
+				graphicsPath.AddLine(graphicsPath.GetLastPoint(), new PointF(aBounds.Left + this.CornerRoundRadius, aBounds.Bottom));
 				graphicsPath.AddArc(aBounds.Left, aBounds.Bottom - this.RoundedCircleWidth, this.RoundedCircleWidth, this.RoundedCircleWidth, 90f, 45f);
 			}
 			else
 			{
-				graphicsPath.AddLine(graphicsPath.GetLastPoint(), new PointF((float)aBounds.Left, (float)aBounds.Bottom));
+				graphicsPath.AddLine(graphicsPath.GetLastPoint(), new PointF(aBounds.Left, aBounds.Bottom));
 			}
 			return graphicsPath;
 		}
@@ -371,12 +368,12 @@ namespace Velvotec.Libraries.Drawing.Rendering
 			}
 			if (this.BorderInfo.IsEnabledRoundedCornerForTopLeft)
 			{
-				graphicsPath.AddLine(graphicsPath.GetLastPoint(), new PointF((float)aBounds.Left, (float)(aBounds.Top + this.CornerRoundRadius)));
+				graphicsPath.AddLine(graphicsPath.GetLastPoint(), new PointF(aBounds.Left, aBounds.Top + this.CornerRoundRadius));
 				graphicsPath.AddArc(aBounds.Left, aBounds.Top, this.RoundedCircleWidth, this.RoundedCircleWidth, 180f, 45f);
 			}
 			else
 			{
-				graphicsPath.AddLine(graphicsPath.GetLastPoint(), new PointF((float)aBounds.Left, (float)aBounds.Top));
+				graphicsPath.AddLine(graphicsPath.GetLastPoint(), new PointF(aBounds.Left, aBounds.Top));
 			}
 			return graphicsPath;
 		}
@@ -390,23 +387,22 @@ namespace Velvotec.Libraries.Drawing.Rendering
 			Pen pen = new Pen(aColor);
 			pen.DashStyle = aStyleKind;
 			pen.Alignment = PenAlignment.Inset;
-			BorderLocationFlags borderLocationFlags = aLocation;
-			switch (borderLocationFlags)
+			switch (aLocation)
 			{
 			case BorderLocationFlags.None:
 				pen.Width = 0f;
 				break;
 			case BorderLocationFlags.Top:
-				pen.Width = (float)this.BorderInfo.TopWidth;
+				pen.Width = this.BorderInfo.TopWidth;
 				break;
 			case BorderLocationFlags.Right:
-				pen.Width = (float)this.BorderInfo.RightWidth;
+				pen.Width = this.BorderInfo.RightWidth;
 				break;
 			case BorderLocationFlags.Bottom:
-				pen.Width = (float)this.BorderInfo.BottomWidth;
+				pen.Width = this.BorderInfo.BottomWidth;
 				break;
 			case BorderLocationFlags.Left:
-				pen.Width = (float)this.BorderInfo.LeftWidth;
+				pen.Width = this.BorderInfo.LeftWidth;
 				break;
 			default:
 				throw new ArgumentOutOfRangeException("aLocation");
