@@ -37,7 +37,7 @@ namespace Velvotec.Libraries.Drawing.Rendering
 
             // Any property change, including the FillInfo assignment below, rebuilds the blend, so
             // Paint always sees the current colours.
-            this.PropertyChanged += (e, o) => refreshColorBlend();
+            this.PropertyChanged += (sender, e) => refreshColorBlend();
 
             // Must run after the handler above is attached; otherwise _colorBlend stays null and
             // Paint would assign a null blend.

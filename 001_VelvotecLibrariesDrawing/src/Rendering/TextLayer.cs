@@ -23,7 +23,7 @@ namespace Velvotec.Libraries.Drawing.Rendering
                 if (_styleInfo == null)
                 {
                     _styleInfo = new TextStyleInfo();
-                    _styleInfo.PropertyChanged += (e, o) => OnPropertyChanged(new PropertyChangedEventArgs("StyleInfo"));
+                    _styleInfo.PropertyChanged += (sender, e) => OnPropertyChanged(new PropertyChangedEventArgs("StyleInfo"));
                 }
                 return _styleInfo;
             }

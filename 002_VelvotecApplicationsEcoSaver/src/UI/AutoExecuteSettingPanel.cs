@@ -258,10 +258,10 @@ namespace Velvotec.Applications.EcoSaver.UI
 			myEnabledAutoExecuteCheckBox.Checked = data.IsEnableExecuteApplication;
 			myEnabledCloseCheckBox.Checked = data.IsEnableKillApplication;
 			myEnableForcedKillCheckBox.Checked = data.IsEnableForcedKillApplication;
-			myExecuteProgramIdleSecondNumericUpDown.Value = ( decimal ) data.ExecuteProcessExecuteIdleSecond;
+			myExecuteProgramIdleSecondNumericUpDown.Value = data.ExecuteProcessExecuteIdleSecond;
 			// The list view reads the enabled flag of each program from its check box, so the rows
 			// must be loaded here before ApplyTo reads them back.
-			myListView.Initialize( ( ( EcoSaverSettingData ) aData ).ProcessItems );
+			myListView.Initialize( data.ProcessItems );
 		}
 
 		/// <summary>

@@ -209,10 +209,10 @@ namespace Velvotec.Applications.EcoSaver.UI
 			EcoSaverSettingData data = ( EcoSaverSettingData ) aData;
 			// The Value setter throws if the stored number lies outside the control's range: 1 to
 			// 100 for both brightness boxes, 1 to 999 minutes for the screen-off time.
-			myACMonitorLightingPercentageNumericUpDown.Value = ( decimal ) data.ACMonitorLightingPercentage;
-			myDCMonitorLightingPercentageNumericUpDown.Value = ( decimal ) data.DCMonitorLightingPercentage;
+			myACMonitorLightingPercentageNumericUpDown.Value = data.ACMonitorLightingPercentage;
+			myDCMonitorLightingPercentageNumericUpDown.Value = data.DCMonitorLightingPercentage;
 			myEnableMonitorOffManageEcoSaverCheckBox.Checked = data.EnabledManageMonitorOffByEcoSaver;
-			myMonitorOffTimeMinuteNumericUpDown.Value = ( decimal ) data.MonitorOffMinutes;
+			myMonitorOffTimeMinuteNumericUpDown.Value = data.MonitorOffMinutes;
 		}
 
 		/// <summary>

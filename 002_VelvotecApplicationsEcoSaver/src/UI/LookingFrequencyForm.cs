@@ -26,7 +26,7 @@ namespace Velvotec.Applications.EcoSaver.UI
 			// In the form's components, so that the timer is disposed with the form however it closes.
 			myScanTimer = new System.Windows.Forms.Timer(components);
 			myScanTimer.Interval = 1000;
-			myScanTimer.Tick += (e, r) =>
+			myScanTimer.Tick += (sender, e) =>
 			{
 				lProcessor.Start();
 				// Scan indicator: "o", "o_", "oo", "oo_" and so on, growing one character every

@@ -190,7 +190,7 @@ namespace Velvotec.Applications.EcoSaver.UI
             // MainForm-typed reference, so closes made any other way skip stopping the scan and
             // hiding the icon. Hiding the icon first removes it from the notification area instead
             // of leaving a stale one.
-            global::Velvotec.Applications.EcoSaver.Core.Manager.StopScan();
+            Manager.StopScan();
             myNotifyIcon.Visible = false;
             base.Close();
         }
@@ -279,9 +279,7 @@ namespace Velvotec.Applications.EcoSaver.UI
             // Also reached from the /start IPC message handler, not only the menu.
             Manager.StartScan();
             myNotifyIcon.Icon = ResourceProvider.ServiceRunningIcon;
-            // Items[1] is myOnOffMenuItem by its position in the menu. Reordering the menu items
-            // changes which item gets relabelled.
-            myNotifyIcon.ContextMenuStrip.Items[1].Text = "一時停止(&T)";
+            myOnOffMenuItem.Text = "一時停止(&T)";
         }
 
         /// <summary>
@@ -291,8 +289,8 @@ namespace Velvotec.Applications.EcoSaver.UI
         {
             Manager.StopScan();
             myNotifyIcon.Icon = ResourceProvider.ServiceStoppedIcon;
-            // Same positional index as in StartScan; while stopped, the item offers resume.
-            myNotifyIcon.ContextMenuStrip.Items[1].Text = "再開(&R)";
+            // While stopped, the item offers resume.
+            myOnOffMenuItem.Text = "再開(&R)";
         }
 
         /// <summary>

@@ -75,9 +75,9 @@ namespace Velvotec.Applications.EcoSaver.UI
             SettingData.EnabledManageStandardMode = this.myEnabledManageStandardModeCheckBox.Checked;
             SettingData.EnableEcoByCPUPercentage = (Int32)this.myEcoEnabledCPULoadPercentageNumericUpDown.Value;
             SettingData.DisableEcoByFullScreenWindow = this.myDisableEcoModeByFullScreenWindowCheckBox.Checked;
-            SettingData.IsEnableExecuteApplication = Convert.ToBoolean(myEnabledAutoExecuteCheckBox.Checked);
-            SettingData.IsEnableKillApplication = Convert.ToBoolean(myEnabledCloseCheckBox.Checked);
-            SettingData.IsEnableForcedKillApplication = Convert.ToBoolean(myEnableForcedKillCheckBox.Checked);
+            SettingData.IsEnableExecuteApplication = myEnabledAutoExecuteCheckBox.Checked;
+            SettingData.IsEnableKillApplication = myEnabledCloseCheckBox.Checked;
+            SettingData.IsEnableForcedKillApplication = myEnableForcedKillCheckBox.Checked;
             SettingData.ExecuteProcessExecuteIdleSecond = (Int32)myExecuteProgramIdleSecondNumericUpDown.Value;
             return SettingData;
         }
@@ -88,7 +88,7 @@ namespace Velvotec.Applications.EcoSaver.UI
             result.SubItems.Add(new ListViewItem.ListViewSubItem(result, aSourceItem.Argument));
             result.SubItems.Add(new ListViewItem.ListViewSubItem(result, aSourceItem.WindowStyleName));
             result.SubItems.Add(new ListViewItem.ListViewSubItem(result, aSourceItem.PriorityName));
-            result.Checked = aSourceItem.IsEnable; ;
+            result.Checked = aSourceItem.IsEnable;
 
             return result;
         }
