@@ -27,11 +27,11 @@ case "${1:-}" in
     ;;
   example)
     build
-    mono 001_VelvotecLibrariesDrawing/example/bin/Debug/net48/DrawingExample.exe "${2:-example.png}"
+    mono Velvotec.Libraries.Drawing/example/bin/Debug/net48/DrawingExample.exe "${2:-example.png}"
     ;;
   ecosaver)
     shift
-    out=002_VelvotecApplicationsEcoSaver/src/bin/Debug/net48
+    out=Velvotec.Applications.EcoSaver/src/bin/Debug/net48
     if [ $# -eq 0 ]; then
       build
       if [ -z "${DISPLAY:-}" ]; then
